@@ -45,6 +45,9 @@ namespace RenleNor.Scanners.SmartSource {
         private ConcurrentBag<ChequeScanner> _cheques = null;
         private ConcurrentBag<WarningMessage> _warnings = null;
         private ConcurrentQueue<ChequeScanner> _chequesProcessing = null;
+        // Not copied when the factory hands the driver across AppDomains: Mono's formatter refuses a
+        // field whose declared type is not serializable, even when it is null.
+        [NonSerialized]
         private ScannerParameters _parameters = null;
         private const bool AutoFeed = true;
         private Exception _exception = null;
