@@ -1,11 +1,13 @@
 using System;
 using System.Configuration;
+using System.ServiceModel;
 
 namespace RenleNor.Scanners.Example
 {
     /// <summary>
     /// Does the caller's part: gets the driver named by the arguments (assembly file, type name)
     /// from a ScannerDriverFactory, scans with the parameters of app.config and prints the result.
+    /// Given a deposits server's address as third argument, saves each cheque into one new deposit.
     /// </summary>
     public static class Program
     {
@@ -13,7 +15,7 @@ namespace RenleNor.Scanners.Example
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: RenleNor.Scanners.Example.exe <assembly file> <type name>");
+                Console.Error.WriteLine("usage: RenleNor.Scanners.Example.exe <assembly file> <type name> [deposits address]");
                 return 2;
             }
 
@@ -54,8 +56,26 @@ namespace RenleNor.Scanners.Example
                 {
                     Console.WriteLine("Warning {0}: {1}", warning.Code, warning.Description);
                 }
+                if (args.Length > 2)
+                {
+                    Guardar(args[2], parameters, result);
+                }
             }
             return 0;
+        }
+
+        private static void Guardar(string address, ScannerParameters parameters, ScannerResult result)
+        {
+            var depositoId = Guid.NewGuid();
+            using (var channels = new ChannelFactory<IDepositosService>(new BasicHttpBinding(), address))
+            {
+                var depositos = channels.CreateChannel();
+                foreach (var cheque in result.Cheques)
+                {
+                    depositos.Guardar(depositoId, parameters.Usuario, parameters.Token, cheque);
+                    Console.WriteLine("Saved {0} into deposit {1}", cheque.CodeLine, depositoId);
+                }
+            }
         }
     }
 }
