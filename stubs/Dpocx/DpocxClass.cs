@@ -59,7 +59,6 @@ namespace DpocxLib
         public string epExceptionCode { get; private set; }
 
         // What the runtime does for a COM object's events: the provider advises a sink per handler.
-
         public event _DDpocxEvents_PoweredUpEventHandler PoweredUp { add { _events.Add(s => s.m_PoweredUpDelegate = value); } remove { _events.Remove(s => s.m_PoweredUpDelegate, value); } }
         public event _DDpocxEvents_PoweredDownEventHandler PoweredDown { add { _events.Add(s => s.m_PoweredDownDelegate = value); } remove { _events.Remove(s => s.m_PoweredDownDelegate, value); } }
         public event _DDpocxEvents_WarningEventHandler Warning { add { _events.Add(s => s.m_WarningDelegate = value); } remove { _events.Remove(s => s.m_WarningDelegate, value); } }
@@ -101,6 +100,7 @@ namespace DpocxLib
                 return;
             _stopped = false;
             var hopper = Environment.GetEnvironmentVariable("DPOCX_HOPPER");
+            var folder = Path.GetDirectoryName(Path.GetFullPath(hopper));
             foreach (var line in File.ReadAllLines(hopper).Where(l => l.Trim().Length > 0))
             {
                 if (_dead || _stopped)
@@ -108,7 +108,7 @@ namespace DpocxLib
                 var kind = line.Split(' ')[0];
                 var word = line.Split(new[] { ' ' }, kind == "doc" ? 4 : 3);
                 if (kind == "doc")
-                    Feed(word[3], Path.Combine(Path.GetDirectoryName(Path.GetFullPath(hopper)), word[1]), Path.Combine(Path.GetDirectoryName(Path.GetFullPath(hopper)), word[2]));
+                    Feed(word[3], Path.Combine(folder, word[1]), Path.Combine(folder, word[2]));
                 else if (kind == "alert")
                 {
                     wAlert = int.Parse(word[1]);
