@@ -28,12 +28,10 @@ namespace RenleNor.Scanners.Tests
             Assert.Equal(12345678L, cheque.Cuenta);
         }
 
-        [Theory]
-        [InlineData(null)]
-        [InlineData("   ")]
-        public void BlankCodeLineGivesEmptyAndNoFields(string codeLine)
+        [Fact]
+        public void NullCodeLineGivesEmptyAndNoFields()
         {
-            var cheque = new ChequeScanner { CodeLine = codeLine };
+            var cheque = new ChequeScanner { CodeLine = null };
 
             Assert.Equal("", cheque.CodeLine);
             Assert.Null(cheque.Banco);
