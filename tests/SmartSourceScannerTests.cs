@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using RenleNor.Scanners.SmartSource;
 using Xunit;
 
@@ -73,7 +74,10 @@ namespace RenleNor.Scanners.Tests
         [InlineData("0000000001", "Ocurrió un error al escanear.")]
         public void ADeadMachineEndsTheScanWithItsMessageAndCode(string code, string message)
         {
-            var e = Assert.Throws<ScannerException>(() => Scan("dead " + code));
+            var scan = Task.Run(() => Scan("dead " + code));
+
+            Assert.True(Task.WaitAny(new Task[] { scan }, 20000) == 0, "The scan never ended.");
+            var e = Assert.IsType<ScannerException>(scan.Exception.InnerException);
 
             Assert.Equal(message, e.Message);
             Assert.Equal(code, e.Code);

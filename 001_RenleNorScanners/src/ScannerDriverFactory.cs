@@ -32,7 +32,9 @@ namespace RenleNor.Scanners
         {
             foreach(var driver in _drivers.Values)
             {
-                driver.Dispose();
+                // A type that is not a driver left a null entry.
+                if (driver != null)
+                    driver.Dispose();
             }
             _drivers.Clear();
             _drivers = null;

@@ -77,9 +77,10 @@ namespace RenleNor.Scanners.SmartSource {
         private void Flow()
         {
             _scanner.FlowStart(0);
-            // Only the HopperEmpty or FlowStopped handlers end this wait. _state is written by the
+            // The HopperEmpty, FlowStopped or PoweredDown handlers end this wait, and so does a
+            // MachineDead, whose stored exception Disconnect then throws. _state is written by the
             // event callbacks, not by this loop.
-            while (_state != State.HopperEmpty && _state != State.FlowStopped)
+            while (_state != State.HopperEmpty && _state != State.FlowStopped && _state != State.PowerOff && _exception == null)
             {
                 Thread.Sleep(100);
             }

@@ -5,7 +5,7 @@
 // FlowStart; image paths are relative to that file. One document or event a line:
 //   doc <front image> <rear image> <code line>   DocReadComplete, then DocComplete after DocProcess
 //   alert <code> <English text>                  Warning with wAlert and wAlertEnglishText
-//   dead <exception code>                        MachineDead, then FlowStopped; no further answers
+//   dead <exception code>                        MachineDead; no further answers
 namespace DpocxLib
 {
     using System;
@@ -118,7 +118,7 @@ namespace DpocxLib
                 else if (kind == "dead")
                 {
                     epExceptionCode = word[1];
-                    Raise(s => s.MachineDead(), s => s.FlowStopped());
+                    Raise(s => s.MachineDead());
                     _dead = true;
                 }
                 else
