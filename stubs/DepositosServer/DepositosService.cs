@@ -1,4 +1,4 @@
-// Deposits server stand-in, not the real server, which can't be had here: hosts 001's
+// Deposits server stand-in, not the real server, which can't be had here: hosts RenleNor.Scanners'
 // IDepositosService over WCF on the address it is given and saves each cheque it receives into a
 // folder per deposit: its front and back images, and a line of its fields in cheques.txt. It
 // checks no token.
