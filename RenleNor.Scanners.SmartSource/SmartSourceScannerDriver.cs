@@ -88,8 +88,7 @@ namespace RenleNor.Scanners.SmartSource {
 
         private static string GetCurrentDirectory()
         {
-            var codeBase = Assembly.GetExecutingAssembly().Location;
-            return Path.GetDirectoryName(codeBase);
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         }
 
         private string GetExceptionMessage(string epExceptionCode)
@@ -130,8 +129,7 @@ namespace RenleNor.Scanners.SmartSource {
         private void ChangeState(Action changeStateAction, State expectedState)
         {
             var sw = Stopwatch.StartNew();
-            var action = changeStateAction.Method;
-            action.Invoke(_scanner, null);
+            changeStateAction.Method.Invoke(_scanner, null);
             Log.InfoFormat("_state: {0}, expectedState: {1}", _state, expectedState);
             // Checks every second. A stored _exception is rethrown, and after 30 seconds a timeout
             // is raised. The time is checked after the sleep, so the wait can last about 31
